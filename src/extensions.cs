@@ -113,7 +113,7 @@ public static class Extensions
         .UseRouting()
         .UseButterflyDiscovery()
         .UseAuthorization()
-        .UseButterfluContexts()
+        .UseButterflyContexts()
         .UseContextLogger(); // Must go after authorization, routing etc to allow contextualizing logs
         
         // Request logging and endpoints come after the context logger, so each request log entry
