@@ -111,8 +111,8 @@ public static class Extensions
         .UseButterflySwaggerDocs() //Must go before redirection and auth
         .UseAuthentication()
         .UseRouting()
-        .UseButterflyDiscovery()
         .UseAuthorization()
+        .UseButterflyDiscovery()
         .UseButterflyContexts()
         .UseContextLogger(); // Must go after authorization, routing etc to allow contextualizing logs
         
